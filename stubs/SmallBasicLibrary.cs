@@ -1,5 +1,4 @@
-// Stand-in for Small Basic's library, which no registry serves: only the members that buttonclicked.cs calls,
-// written from those calls, drawing with Windows Forms.
+// Stand-in for Small Basic's library, which no registry serves: the members buttonclicked.cs calls, on Windows Forms.
 using System;
 using System.Drawing;
 using System.Globalization;
@@ -38,6 +37,10 @@ namespace Microsoft.SmallBasic.Library {
         public static Primitive Second => DateTime.Now.Second;
     }
 
+    public static class Math {
+        public static Primitive Remainder(Primitive dividend, Primitive divisor) => dividend.Number % divisor.Number;
+    }
+
     public static class GraphicsWindow {
         internal static readonly Form window = new Form();
         internal static Color brushColor;
@@ -54,7 +57,6 @@ namespace Microsoft.SmallBasic.Library {
             Brush brush = new SolidBrush(brushColor);
             RectangleF bounds = new RectangleF((float)x.Number, (float)y.Number, (float)width.Number, window.Height);
             window.Paint += (sender, arguments) => arguments.Graphics.DrawString(text.ToString(), font, brush, bounds);
-            window.Invalidate();
         }
     }
 

@@ -3,6 +3,7 @@ using Microsoft.SmallBasic.Library;
 using Microsoft.SmallBasic.Library.Internal;
 
 internal sealed class _SmallBasicProgram {
+    private static Microsoft.SmallBasic.Library.Primitive londonhour;
     private static Microsoft.SmallBasic.Library.Primitive currenttime;
     private static Microsoft.SmallBasic.Library.Primitive srcpath;
     private static Microsoft.SmallBasic.Library.Primitive dstpath;
@@ -16,16 +17,17 @@ internal sealed class _SmallBasicProgram {
         Microsoft.SmallBasic.Library.GraphicsWindow.FontSize = (Microsoft.SmallBasic.Library.Primitive)24d;
         Microsoft.SmallBasic.Library.GraphicsWindow.Width = (Microsoft.SmallBasic.Library.Primitive)600d;
         Microsoft.SmallBasic.Library.GraphicsWindow.Height = (Microsoft.SmallBasic.Library.Primitive)400d;
-        currenttime = Microsoft.SmallBasic.Library.Clock.Hour + (Microsoft.SmallBasic.Library.Primitive)8d + (Microsoft.SmallBasic.Library.Primitive)":" + Microsoft.SmallBasic.Library.Clock.Minute + (Microsoft.SmallBasic.Library.Primitive)":" + Microsoft.SmallBasic.Library.Clock.Second;
+        londonhour = Microsoft.SmallBasic.Library.Math.Remainder(Microsoft.SmallBasic.Library.Clock.Hour + (Microsoft.SmallBasic.Library.Primitive)8d, (Microsoft.SmallBasic.Library.Primitive)24d);
+        currenttime = londonhour + (Microsoft.SmallBasic.Library.Primitive)":" + Microsoft.SmallBasic.Library.Clock.Minute + (Microsoft.SmallBasic.Library.Primitive)":" + Microsoft.SmallBasic.Library.Clock.Second;
         Microsoft.SmallBasic.Library.GraphicsWindow.DrawBoundText((Microsoft.SmallBasic.Library.Primitive)100d, (Microsoft.SmallBasic.Library.Primitive)100d, (Microsoft.SmallBasic.Library.Primitive)600d, (Microsoft.SmallBasic.Library.Primitive)"Current time in London: " + currenttime);
         Microsoft.SmallBasic.Library.GraphicsWindow.DrawBoundText((Microsoft.SmallBasic.Library.Primitive)100d, (Microsoft.SmallBasic.Library.Primitive)150d, (Microsoft.SmallBasic.Library.Primitive)600d, (Microsoft.SmallBasic.Library.Primitive)"Our London branch is:");
         Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = (Microsoft.SmallBasic.Library.Primitive)"gold";
         srcpath = (Microsoft.SmallBasic.Library.Primitive)"C:\\Users\\Student\\Desktop\\smallbasic_ex3\\file1\\pertinent.txt";
         dstpath = (Microsoft.SmallBasic.Library.Primitive)"C:\\Users\\Student\\Desktop\\smallbasic_ex3\\file2";
-        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean((Microsoft.SmallBasic.Library.Primitive)17d > Microsoft.SmallBasic.Library.Clock.Hour) && Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.Clock.Hour > (Microsoft.SmallBasic.Library.Primitive)7d)) {
+        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean((Microsoft.SmallBasic.Library.Primitive)17d > londonhour) && Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(londonhour > (Microsoft.SmallBasic.Library.Primitive)7d)) {
             Microsoft.SmallBasic.Library.GraphicsWindow.DrawBoundText((Microsoft.SmallBasic.Library.Primitive)400d, (Microsoft.SmallBasic.Library.Primitive)150d, (Microsoft.SmallBasic.Library.Primitive)600d, (Microsoft.SmallBasic.Library.Primitive)"OPEN ");
         }
-        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean((Microsoft.SmallBasic.Library.Primitive)17d <= Microsoft.SmallBasic.Library.Clock.Hour) || Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.Clock.Hour <= (Microsoft.SmallBasic.Library.Primitive)7d)) {
+        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean((Microsoft.SmallBasic.Library.Primitive)17d <= londonhour) || Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(londonhour <= (Microsoft.SmallBasic.Library.Primitive)7d)) {
             Microsoft.SmallBasic.Library.GraphicsWindow.DrawBoundText((Microsoft.SmallBasic.Library.Primitive)400d, (Microsoft.SmallBasic.Library.Primitive)150d, (Microsoft.SmallBasic.Library.Primitive)600d, (Microsoft.SmallBasic.Library.Primitive)"CLOSED ");
             Microsoft.SmallBasic.Library.Controls.ButtonClicked += new Microsoft.SmallBasic.Library.SmallBasicCallback(buttonclicked);
             Microsoft.SmallBasic.Library.GraphicsWindow.FontSize = (Microsoft.SmallBasic.Library.Primitive)16d;

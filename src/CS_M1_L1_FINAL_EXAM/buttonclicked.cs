@@ -8,7 +8,7 @@ internal sealed class _SmallBasicProgram {
     private static Microsoft.SmallBasic.Library.Primitive srcpath;
     private static Microsoft.SmallBasic.Library.Primitive dstpath;
     private static Microsoft.SmallBasic.Library.Primitive lastbutton;
-    private static Microsoft.SmallBasic.Library.Primitive closebutton;
+    private static Microsoft.SmallBasic.Library.Primitive copybutton;
     internal static void _Main() {
         Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();
         Microsoft.SmallBasic.Library.GraphicsWindow.Show();
@@ -32,14 +32,14 @@ internal sealed class _SmallBasicProgram {
             Microsoft.SmallBasic.Library.Controls.ButtonClicked += new Microsoft.SmallBasic.Library.SmallBasicCallback(buttonclicked);
             Microsoft.SmallBasic.Library.GraphicsWindow.FontSize = (Microsoft.SmallBasic.Library.Primitive)16d;
             Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = (Microsoft.SmallBasic.Library.Primitive)"steelblue";
-            closebutton = Microsoft.SmallBasic.Library.Controls.AddButton((Microsoft.SmallBasic.Library.Primitive)"CLICK TO COPY", (Microsoft.SmallBasic.Library.Primitive)230d, (Microsoft.SmallBasic.Library.Primitive)190d);
+            copybutton = Microsoft.SmallBasic.Library.Controls.AddButton((Microsoft.SmallBasic.Library.Primitive)"CLICK TO COPY", (Microsoft.SmallBasic.Library.Primitive)230d, (Microsoft.SmallBasic.Library.Primitive)190d);
         }
         Microsoft.SmallBasic.Library.TextWindow.PauseIfVisible();
         Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.EndProgram();
     }
     internal static void buttonclicked() {
         lastbutton = Microsoft.SmallBasic.Library.Controls.LastClickedButton;
-        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(lastbutton == closebutton)) {
+        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(lastbutton == copybutton)) {
             Microsoft.SmallBasic.Library.File.CopyFile(srcpath, dstpath);
         }
     }
